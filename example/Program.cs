@@ -33,7 +33,7 @@ public static class Program {
 		Engine.LoadScene(true);
 		LureShot shot = Scenes.FishingScene();
 		Engine.Frame();
-		Transform boat = GameObject.FindObjectOfType(typeof(BoatManager)) is BoatManager boats ? boats.boatPos.GetChild(0) : null;
+		Transform boat = ((BoatManager)UnityEngine.Object.FindObjectOfType(typeof(BoatManager))).boatPos.GetChild(0);
 		Console.WriteLine("boat " + boat.gameObject.name + " at " + boat.position);
 		LineData line = GameData.Instance().LineData;
 		Console.WriteLine("line " + line.linename + ": tension " + line.tension + ", length " + line.CurLength + " of " + line.CurMaxLength);
