@@ -36,9 +36,11 @@ namespace UnityEngine {
 		}
 
 		public static Object FindObjectOfType(Type type) {
-			foreach (GameObject go in Engine.scene)
-				if (go.active && go.GetComponent(type) != null)
-					return go.GetComponent(type);
+			foreach (GameObject go in Engine.scene) {
+				Component found = go.active ? go.GetComponent(type) : null;
+				if (found != null)
+					return found;
+			}
 			return null;
 		}
 
