@@ -62,7 +62,7 @@ namespace UnityEngine {
 
 		// An empty scene at time 0 on a phone's screen, with a new empty data folder.
 		public static void Reset() {
-			LoadScene(true);
+			playing = false;
 			foreach (GameObject go in scene.ToArray())
 				Object.Destroy(go);
 			Time.time = 0f;
