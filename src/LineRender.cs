@@ -21,10 +21,10 @@ public class LineRender : MonoBehaviour {
 		lineRenderer.material = mat;
 		lineRenderer.SetColors(Color.white, Color.white);
 		lineRenderer.SetWidth(w1, w2);
-		// The renderer is sized from the inspector value before lineCount is forced to 2. From
-		// then on only vertices 0 and 1 are positioned.
-		lineRenderer.SetVertexCount(lineCount);
+		// lineCount is forced to 2 before the renderer is sized, so vertices 0 and 1 are the
+		// whole line.
 		lineCount = 2;
+		lineRenderer.SetVertexCount(lineCount);
 		
 		lineRenderer.SetPosition(0, transform.position);
 		lineRenderer.SetPosition(lineCount-1, target.position);

@@ -98,12 +98,11 @@ public class MapPointer : MonoBehaviour {
 		bTouchEnable = false;
         if(bTouched == false)
             return;
+        bTouched = false;
         //chk touch area
         if(CheckTouch(pos)){
             mapSelectMan.SetMapSelected(mapIndex);
 			animation.Play("select");
-			
-			bTouched = false;
 		}
     }
     
@@ -128,12 +127,11 @@ public class MapPointer : MonoBehaviour {
 		bTouchEnable = false;
         if(bTouched == false)
             return;
+        bTouched = false;
         //chk touch area
         if(CheckTouch(touch.position)){
             mapSelectMan.SetMapSelected(mapIndex);
 			animation.Play("select");
-			
-			bTouched = false;
 		}
 	}
 	

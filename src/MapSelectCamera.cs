@@ -63,6 +63,7 @@ public class MapSelectCamera : MonoBehaviour
 			bZoomOut=false;
 		
 		mapTransform = mapPos[index];
+		bStart = false;
 		bZoomIn = true;
 	}
 	

@@ -68,6 +68,7 @@ namespace UnityEngine {
 		public void SetVertexCount(int count) => Array.Resize(ref positions, count);
 		public void SetPosition(int index, Vector3 position) => positions[index] = position;
 		public Vector3 GetPosition(int index) => positions[index];
+		public int positionCount => positions.Length;
 	}
 
 	public struct Bounds {

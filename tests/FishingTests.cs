@@ -39,6 +39,7 @@ public class FishingTests : SceneTest {
 		LineRenderer drawn = shot.lineRender.GetComponent<LineRenderer>();
 
 		Assert.Equal(0.55f, start.position.y, 3);
+		Assert.Equal(2, drawn.positionCount);
 		Near(start.position, drawn.GetPosition(0));
 		Near(shot.linePoint.position, drawn.GetPosition(1));
 		Frames(60);

@@ -57,6 +57,16 @@ public class ScreenTests : SceneTest {
 	}
 
 	[Fact]
+	public void Map_chosen_during_the_intro_glide_is_reached() {
+		Scenes.Launch();
+		MapSelectCamera cam = Scenes.MapScreen()[0].cam;
+		Frames(5);
+		cam.SetSelectMap(3);
+		Frames(100);
+		Near(cam.mapPos[3].position, cam.transform.position);
+	}
+
+	[Fact]
 	public void Block_sprite_corners_follow_their_client_into_the_mesh() {
 		LinkedSpriteManager sprites = new GameObject("Sprites").AddComponent<LinkedSpriteManager>();
 		GameObject client = new GameObject("Client");
