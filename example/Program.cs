@@ -13,7 +13,7 @@ public static class Program {
 		GlobalData data = Scenes.Launch();
 		Engine.Frame();
 		_Option option = data.option;
-		Console.WriteLine("device model " + data.DeviceModel + ", half camera height " + data.HalfCamerHeight);
+		Console.WriteLine("device model " + data.DeviceModel + ", half camera height " + data.HalfCameraHeight);
 		Console.WriteLine("options: music " + option.musicVolume + ", sound " + option.soundVolume + ", reel (" + option.reelPosX + ", " + option.reelPosY + "), vibration " + option.vibration);
 		Console.WriteLine("album: " + data.GetEnableFishAlbum() + " of 56 fish caught");
 

@@ -52,7 +52,7 @@ public class GlobalData : MonoBehaviour {
 	private int deviceModel;
 	private int generation;
 	private int language;
-	private float halfCamerHeight;
+	private float halfCameraHeight;
 	private int tutorialLevel;
 	private AudioSource backMusic;
 	private ArrayList questList;
@@ -91,9 +91,9 @@ public class GlobalData : MonoBehaviour {
         get { return language; }
 	}
 
-    public float HalfCamerHeight
+    public float HalfCameraHeight
     {
-        get { return halfCamerHeight; }
+        get { return halfCameraHeight; }
     }
 
     public AudioSource BackMusic
@@ -144,12 +144,12 @@ public class GlobalData : MonoBehaviour {
 		aspectRatio = screenRatio;
 		if(screenRatio < 1.34f){
 			deviceModel = 3;
-			halfCamerHeight = 480.0f;
+			halfCameraHeight = 480.0f;
 		}else{
-			halfCamerHeight = 320.0f * screenRatio;
+			halfCameraHeight = 320.0f * screenRatio;
 		}
 		
-		print("[GlobalData Awake()] halfCameraHeight = " + halfCamerHeight);
+		print("[GlobalData Awake()] halfCameraHeight = " + halfCameraHeight);
 		
 		
 		questList = new ArrayList();
@@ -287,18 +287,18 @@ public class GlobalData : MonoBehaviour {
 	 * 		   ex) planeDist = 26.0f * GlobalData.ConvertPointY(26.0f);
 	 */
 	public static float ConvertPointY(float y){
-		// Example: 1024x768 gives halfCamerHeight 480, so the factor is 384 / 480 = 0.8 and 26
+		// Example: 1024x768 gives halfCameraHeight 480, so the factor is 384 / 480 = 0.8 and 26
 		// becomes 20.8.
-		float halfOfScreenHeight = (Screen.height * 0.5f) / GlobalData.Instance().HalfCamerHeight;
+		float halfOfScreenHeight = (Screen.height * 0.5f) / GlobalData.Instance().HalfCameraHeight;
 		y *= halfOfScreenHeight;
 		
 		return y;
 	}
 	
 	public static float ConvertRatioPointY(float y){
-		// Scales against 480. With halfCamerHeight 568 the ratio is about 1.183, so 100 becomes
+		// Scales against 480. With halfCameraHeight 568 the ratio is about 1.183, so 100 becomes
 		// about 118.3.
-		float ratio = GlobalData.Instance().HalfCamerHeight / 480.0f;
+		float ratio = GlobalData.Instance().HalfCameraHeight / 480.0f;
 		y *= ratio;
 		
 		return y;

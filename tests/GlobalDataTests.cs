@@ -10,7 +10,7 @@ public class GlobalDataTests : SceneTest {
 
 		Assert.Same(data, GlobalData.Instance());
 		Assert.Equal(2, data.DeviceModel);
-		Assert.Equal(568f, data.HalfCamerHeight, 3);
+		Assert.Equal(568f, data.HalfCameraHeight, 3);
 		Assert.Equal(1f, data.option.musicVolume);
 		Assert.Equal(-227.2f, data.option.reelPosY, 3);
 		Assert.True(data.option.vibration);
@@ -30,7 +30,7 @@ public class GlobalDataTests : SceneTest {
 		GlobalData data = Launched();
 
 		Assert.Equal(3, data.DeviceModel);
-		Assert.Equal(480f, data.HalfCamerHeight);
+		Assert.Equal(480f, data.HalfCameraHeight);
 		Assert.Equal(0.5f, data.option.musicVolume);
 		Assert.Equal(0.25f, data.option.soundVolume);
 		Assert.Equal(10f, data.option.reelPosX);
