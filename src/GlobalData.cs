@@ -289,8 +289,8 @@ public class GlobalData : MonoBehaviour {
 	public static float ConvertPointY(float y){
 		// Example: 1024x768 gives halfCameraHeight 480, so the factor is 384 / 480 = 0.8 and 26
 		// becomes 20.8.
-		float halfOfScreenHeight = (Screen.height * 0.5f) / GlobalData.Instance().HalfCameraHeight;
-		y *= halfOfScreenHeight;
+		float factor = (Screen.height * 0.5f) / GlobalData.Instance().HalfCameraHeight;
+		y *= factor;
 		
 		return y;
 	}
