@@ -140,7 +140,7 @@ public class GlobalData : MonoBehaviour {
 		freeVersion = true;
 	
 		//device screen decision
-		float screenRatio = (float)Screen.height / (float)Screen.width;
+		float screenRatio = (float)Screen.height / Screen.width;
 		aspectRatio = screenRatio;
 		if(screenRatio < 1.34f){
 			deviceModel = 3;
@@ -177,7 +177,7 @@ public class GlobalData : MonoBehaviour {
 		if(bLoaded == false){
 			option.musicVolume = 1.0f;
 			option.soundVolume = 1.0f;
-			option.reelPosX = 0.0f;;
+			option.reelPosX = 0.0f;
 			// Measured from the screen height, e.g. 1136 pixels gives -227.2.
 			option.reelPosY = -Screen.height * 0.2f;
 			option.vibration = true;	//Default - ON

@@ -43,7 +43,7 @@ public class LineData : MonoBehaviour {
 	public bool SClass{
 		// Each true assignment appends "(S)" again and adds 10 percent, truncated; e.g. tension 55
 		// becomes 60. Assigning false reverts nothing.
-		set{ bSClass = value; if(bSClass) { linename = linename + "(S)"; tension += (int)((float)tension * 0.1f); } }
+		set{ bSClass = value; if(bSClass) { linename = linename + "(S)"; tension += (int)(tension * 0.1f); } }
 		get{ return bSClass; }
 	}
 	

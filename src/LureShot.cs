@@ -21,7 +21,7 @@ public class LureShot : MonoBehaviour {
 		
 		lureObject.transform.position = transform.position;		
 		lureObject.transform.parent = transform;
-		childLure = transform.GetChild(1).transform;
+		childLure = transform.GetChild(1);
 		// Starting rotation of child 1 is the base that each physics step tilts from.
 		originRotate = childLure.rotation;
 		
