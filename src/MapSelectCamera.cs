@@ -34,8 +34,7 @@ public class MapSelectCamera : MonoBehaviour
 		if(bStart){
 			// Intro glide with 0.5 s smooth time. It ends once within 0.00001 squared distance,
 			// about 0.003 units.
-			Vector3 v = Vector3.SmoothDamp(transform.position, origin, ref velocity, 0.5f);
-			transform.position = v;
+			transform.position = Vector3.SmoothDamp(transform.position, origin, ref velocity, 0.5f);
 			if((transform.position - origin).sqrMagnitude < 0.00001f)
 				bStart = false;			
 		}
@@ -43,13 +42,11 @@ public class MapSelectCamera : MonoBehaviour
 		// Zoom in and zoom out share velocity, so switching between them keeps the current
 		// momentum.
 		if(bZoomIn){
-			Vector3 v = Vector3.SmoothDamp(transform.position, mapTransform.position , ref velocity,0.3f);
-			transform.position = v;
+			transform.position = Vector3.SmoothDamp(transform.position, mapTransform.position , ref velocity,0.3f);
 		}
 		
 		if(bZoomOut){
-			Vector3 v = Vector3.SmoothDamp(transform.position, origin,ref velocity,0.3f);
-			transform.position = v;
+			transform.position = Vector3.SmoothDamp(transform.position, origin,ref velocity,0.3f);
 		}
 	}
 	
