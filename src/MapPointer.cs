@@ -37,9 +37,9 @@ public class MapPointer : MonoBehaviour {
 	void Start ()
     {
         // Plays every clip at double speed.
-        foreach(AnimationState temp in animation)
+        foreach(AnimationState state in animation)
         {
-            temp.speed = 2.0f;
+            state.speed = 2.0f;
         }
 	}		
 	
